@@ -28,17 +28,17 @@ namespace EduSalInstallUtils
         /// Sets the argument to a temporary copy of the database, or to an empty string when none
         /// exists; the copy is not deleted here.
         /// </summary>
-        public static void CopiazaSDFVechi(ref string tmpSDFFilenames)
+        public static void CopiazaSDFVechi(ref string tmpSDFFilename)
         {
             string currentSDFFilename = Path.Combine(Constants.ROOT_DIRECTORY, "stat.sdf");
             if (File.Exists(currentSDFFilename))
             {
-                tmpSDFFilenames = Path.GetTempFileName();
+                tmpSDFFilename = Path.GetTempFileName();
                 try
                 {
                     // Overwrite must stay true because GetTempFileName has already created an
                     // empty file at this path, so the copy would fail without it.
-                    File.Copy(currentSDFFilename, tmpSDFFilenames, true);
+                    File.Copy(currentSDFFilename, tmpSDFFilename, true);
                 }
                 catch
                 {
@@ -47,7 +47,7 @@ namespace EduSalInstallUtils
 
             }
             else
-                tmpSDFFilenames = string.Empty;
+                tmpSDFFilename = string.Empty;
         }
     }
 }
